@@ -44,7 +44,7 @@ public class PlantRotate : MonoBehaviour
             }
             else if (touch0.phase == TouchPhase.Moved)
             {
-                nowPos = touch0.position - touch0.deltaPosition;
+                nowPos = touch0.position;
 
                 // Speed turns touch pixels into degrees, so a 10 px drag at 0.3 changes the angle
                 // by 3°.
