@@ -28,7 +28,7 @@ public class PlantRotate : MonoBehaviour
         // The radius is measured once here, and every later move keeps it.
         c = direction.magnitude;
 
-        NewSetCameraPosition();
+        SetNewCameraPosition();
         Debug.Log("c : " + c.ToString());
     }
 
@@ -52,7 +52,7 @@ public class PlantRotate : MonoBehaviour
                 alpha += deltaPos.x;
                 beta += deltaPos.y;
 
-                NewSetCameraPosition();
+                SetNewCameraPosition();
 
                 // Storing this point makes the next Moved frame add only the new movement.
                 prePos = nowPos;
@@ -61,7 +61,7 @@ public class PlantRotate : MonoBehaviour
 
     }
 
-    private void NewSetCameraPosition()
+    private void SetNewCameraPosition()
     {
 
         float x, y, z;
